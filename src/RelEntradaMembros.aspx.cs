@@ -1,0 +1,33 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace PROJETO.Reports
+{
+    public partial class RelEntradaMembros : System.Web.UI.Page
+    {
+        protected override void OnLoad(EventArgs e)
+        {
+            try
+            {
+                Utility.CheckAuthentication(this, true);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+
+        protected override void OnInit(EventArgs e)
+        {
+            ReportConfiguration reportConfiguration = new ReportConfiguration("RelEntradaMembros.trdx", "~/Relatorios/");
+            reportConfiguration.RegisterDataSource("RelEntradaMembros.trdx", "GV_DS_DadosMembos", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelEntradaMembros.trdx", "GV_DS_DadosIgreja", "bririvik_quarerex");
+            TelerikReportViewer1.ReportSource.Parameters.Add("GV_REPORT_CONFIGURATION", reportConfiguration);
+        }
+    }
+}

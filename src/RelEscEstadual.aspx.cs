@@ -1,0 +1,61 @@
+using System;
+using System.Web.Profile;
+using System.Web.UI;
+using System.Web.UI.Adapters;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using ASP;
+using Telerik.ReportViewer.Html5.WebForms;
+
+namespace PROJETO.Reports
+{
+    public partial class RelEscEstadual : System.Web.UI.Page
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlLink commonCss;
+        protected global::System.Web.UI.HtmlControls.HtmlLink skinCss;
+        protected global::Telerik.ReportViewer.Html5.WebForms.ReportViewer TelerikReportViewer1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected new DefaultProfile Profile
+        {
+            get
+            {
+                return ((DefaultProfile)(this.Context.Profile));
+            }
+        }
+
+        protected new global_asax ApplicationInstance
+        {
+            get
+            {
+                return ((global_asax)(this.Context.ApplicationInstance));
+            }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            try
+            {
+                Utility.CheckAuthentication(this, true);
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            ReportConfiguration reportConfiguration = new ReportConfiguration("RelEscEstadual.trdx", @"~/Relatorios/");
+
+            reportConfiguration.RegisterDataSource("RelEscEstadual.trdx", "GV_DS_DadosFechamento", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelEscEstadual.trdx", "GV_DS_DadosIgreja", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelEscEstadual.trdx", "GV_DS_DadosAcumulado", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelEscEstadual.trdx", "GV_DS_SaldoBanco", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelEscEstadual.trdx", "GV_DS_DadosDizam", "bririvik_quarerex");
+
+            TelerikReportViewer1.ReportSource.Parameters.Add("GV_REPORT_CONFIGURATION", reportConfiguration);
+        }
+    }
+}

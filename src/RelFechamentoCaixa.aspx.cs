@@ -1,0 +1,84 @@
+using System;
+using System.Web;
+using System.Web.Profile;
+using System.Web.UI;
+using System.Web.UI.Adapters;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using ASP;
+using Telerik.ReportViewer.Html5.WebForms;
+
+namespace PROJETO.Reports
+{
+    public partial class RelFechamentoCaixa : System.Web.UI.Page
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlLink commonCss;
+        protected global::System.Web.UI.HtmlControls.HtmlLink skinCss;
+        protected global::Telerik.ReportViewer.Html5.WebForms.ReportViewer TelerikReportViewer1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected new DefaultProfile Profile
+        {
+            get
+            {
+                return ((DefaultProfile)(this.Context.Profile));
+            }
+        }
+
+        protected new global_asax ApplicationInstance
+        {
+            get
+            {
+                return ((global_asax)(this.Context.ApplicationInstance));
+            }
+        }
+
+        public double ParamAno = 0;
+        public double ParamMes = 0;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            try
+            {
+                Utility.CheckAuthentication(this, true);
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            try
+            {
+                ParamAno = Convert.ToDouble(HttpContext.Current.Request.QueryString["ParamAno"]);
+            }
+            catch
+            {
+            }
+            try
+            {
+                ParamMes = Convert.ToDouble(HttpContext.Current.Request.QueryString["ParamMes"]);
+            }
+            catch
+            {
+            }
+
+            ReportConfiguration reportConfiguration = new ReportConfiguration("RelFechamentoCaixa.trdx", @"~/Relatorios/");
+
+            reportConfiguration.RegisterDataSource("RelFechamentoCaixa.trdx", "GV_DS_DadosFechamento", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelFechamentoCaixa.trdx", "GV_DS_DadosIgreja", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelFechamentoCaixa.trdx", "GV_DS_DadosAcumulado", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelFechamentoCaixa.trdx", "GV_DS_SaldoBanco", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelFechamentoCaixa.trdx", "GV_DS_DadosDizam", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelFechamentoCaixa.trdx", "GV_DS_DadosRelEsc", "bririvik_quarerex");
+            reportConfiguration.RegisterDataSource("RelFechamentoCaixa.trdx", "GV_DS_DadosLancamento", "bririvik_quarerex");
+
+            TelerikReportViewer1.ReportSource.Parameters.Add("GV_REPORT_CONFIGURATION", reportConfiguration);
+            TelerikReportViewer1.ReportSource.Parameters.Add("GV_PARAM_ParamAno", ParamAno);
+            TelerikReportViewer1.ReportSource.Parameters.Add("GV_PARAM_ParamMes", ParamMes);
+        }
+    }
+}

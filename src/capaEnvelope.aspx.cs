@@ -1,0 +1,32 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace PROJETO.Reports
+{
+    public partial class capaEnvelope : System.Web.UI.Page
+    {
+        protected override void OnLoad(EventArgs e)
+        {
+            try
+            {
+                Utility.CheckAuthentication(this, true);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+
+        protected override void OnInit(EventArgs e)
+        {
+            ReportConfiguration reportConfiguration = new ReportConfiguration("capaEnvelope.trdx", "~/Relatorios/");
+            reportConfiguration.RegisterDataSource("capaEnvelope.trdx", "GV_DS_DadosMembro", "bririvik_quarerex");
+            TelerikReportViewer1.ReportSource.Parameters.Add("GV_REPORT_CONFIGURATION", reportConfiguration);
+        }
+    }
+}
