@@ -1,0 +1,45 @@
+using System.Threading.Tasks;
+
+namespace PROJETO.Tests
+{
+    public class RelatoriosTests : IClassFixture<Site>
+    {
+        private readonly Site site;
+
+        public RelatoriosTests(Site site)
+        {
+            this.site = site;
+        }
+
+        [Theory]
+        [InlineData("RelCategoria.aspx", "GV_DS_RelCategoria", "Aluguel|Saída|Despesas", "Dízimos|Entrada|Receitas", "Energia|Saída|Despesas", "Ofertas|Entrada|Receitas")]
+        [InlineData("RelGrupoCategoria.aspx", "GV_DS_RelGrupoCategoria", "Despesas", "Receitas")]
+        [InlineData("RelCentroCusto.aspx", "GV_DS_RelCentroCusto", "Missões", "Sede")]
+        [InlineData("RelContas.aspx", "GV_DS_RelContas", "Caixa|-|-|-|1490.00", "Conta Corrente|Banco do Brasil|1234|5678-9|720.00")]
+        [InlineData("RelCorrentistas.aspx", "GV_DS_RelCorrentistas", "Companhia de Energia|11.111.111/0001-11|3333-0000", "Imobiliária Lar|22.222.222/0001-22|4444-0000")]
+        [InlineData("RelTranferencias.aspx", "GV_DS_RelTranferencias", "05/03/2026|Caixa|Conta Corrente|100.00|Depósito")]
+        [InlineData("RelSinteticosGrupo.aspx", "GV_DS_DadosLancamento", "Despesas|0.00|170.00", "Receitas|880.00|0.00")]
+        [InlineData("CartaoDizimista.aspx", "GV_DS_DadosMembro", "1|Ana Souza|Célula Esperança", "3|Carla Dias|Célula Vitória")]
+        [InlineData("CartaoDizimoFrente.aspx", "GV_DS_DadosMembros", "1|Ana Souza|Célula Esperança", "3|Carla Dias|Célula Vitória")]
+        [InlineData("CartaoDizimoVerso.aspx", "GV_DS_Dados", "Igreja Batista Central|Rua das Flores, 100|Campinas|12.345.678/0001-90")]
+        [InlineData("capaEnvelope.aspx", "GV_DS_DadosMembro", "Ana Souza|Rua A, 1|Campinas", "Bruno Lima|Rua B, 2|Campinas", "Carla Dias|Rua C, 3|Valinhos")]
+        [InlineData("RelEntradaMembros.aspx", "GV_DS_DadosMembos", "15/06/2018|Bruno Lima|2222-2222|Célula Esperança", "01/02/2020|Ana Souza|1111-1111|Célula Esperança", "20/11/2025|Carla Dias|3333-3333|Célula Vitória")]
+        [InlineData("RelControleDizimista.aspx?ParamIDMembro=1", "GV_DS_DadosDizimista", "Ana Souza|07/12/2025|150.00|Dízimo de dezembro", "Ana Souza|10/02/2026|300.00|Dízimo de fevereiro", "Ana Souza|01/03/2026|200.00|Dízimo de março")]
+        [InlineData("RelControleDizimista.aspx?ParamIDMembro=abc", "GV_DS_DadosDizimista")]
+        [InlineData("RelControleDizimistaOfertantes.aspx", "GV_DS_DadosDizimistas", "Ana Souza|Célula Esperança|650.00|0.00", "Bruno Lima|Célula Esperança|0.00|110.00", "Carla Dias|Célula Vitória|120.00|0.00")]
+        [InlineData("RelControleDizimistaOfertantes.aspx", "GV_DS_DadosCelulas", "Célula Esperança|760.00", "Célula Vitória|120.00")]
+        [InlineData("EntradaMembroSemanal.aspx", "GV_DS_DadosLancamento", "01/12/2025|150.00", "09/02/2026|300.00", "23/02/2026|250.00", "09/03/2026|120.00", "30/03/2026|60.00")]
+        [InlineData("EntradaMembroSemanal.aspx", "GV_DS_DadosCentroCusto", "01/12/2025|Sede|150.00", "09/02/2026|Sede|300.00", "23/02/2026|Missões|50.00", "23/02/2026|Sede|200.00", "09/03/2026|Sede|120.00", "30/03/2026|Missões|60.00")]
+        public async Task Relatorio(string url, string dataSource, params string[] rows)
+        {
+            Assert.Equal(rows, Site.Rows(await site.Report(url), dataSource));
+        }
+
+        [Fact]
+        public async Task EntradaMembroSemanalMostraOsDadosDaIgrejaComoParametros()
+        {
+            string html = await site.Report("EntradaMembroSemanal.aspx?Paramigreja=Igreja+Central&ParamCNPJ=12.345.678%2F0001-90&ParamJurisdicao=Regiao+Sul");
+            Assert.Contains("<dt>GV_PARAM_Paramigreja</dt><dd>Igreja Central</dd><dt>GV_PARAM_ParamCNPJ</dt><dd>12.345.678/0001-90</dd><dt>GV_PARAM_ParamJurisdicao</dt><dd>Regiao Sul</dd>", html);
+        }
+    }
+}
