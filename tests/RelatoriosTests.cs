@@ -30,6 +30,12 @@ namespace PROJETO.Tests
         [InlineData("RelControleDizimistaOfertantes.aspx", "GV_DS_DadosCelulas", "Célula Esperança|760.00", "Célula Vitória|120.00")]
         [InlineData("EntradaMembroSemanal.aspx", "GV_DS_DadosLancamento", "01/12/2025|150.00", "09/02/2026|300.00", "23/02/2026|250.00", "09/03/2026|120.00", "30/03/2026|60.00")]
         [InlineData("EntradaMembroSemanal.aspx", "GV_DS_DadosCentroCusto", "01/12/2025|Sede|150.00", "09/02/2026|Sede|300.00", "23/02/2026|Missões|50.00", "23/02/2026|Sede|200.00", "09/03/2026|Sede|120.00", "30/03/2026|Missões|60.00")]
+        [InlineData("ReciboEntrada.aspx?ParamIDLancamento=4", "GV_DS_DadosLancamento", "01/03/2026|50.00|Bruno Lima|Ofertas|Oferta de março")]
+        [InlineData("ReciboSaida.aspx?ParamIdLancamento=6", "GV_DS_", "10/03/2026|90.00|Companhia de Energia|Energia|Luz de março")]
+        [InlineData("RelContasaPagar.aspx", "GV_DS_DadosLancamento", "05/04/2026|Imobiliária Lar|Aluguel|Sede|700.00|Aluguel de abril", "15/04/2026|Companhia de Energia|Energia|Sede|95.00|Luz de abril", "20/04/2026|Companhia de Energia|Energia|Missões|35.00|Luz do salão de missões")]
+        [InlineData("RelContasaPagar.aspx", "GV_DS_DadosCC", "Missões|35.00", "Sede|795.00")]
+        [InlineData("RelContasaReceber.aspx", "GV_DS_DadosContaReceber", "10/04/2026|Bruno Lima|Ofertas|Missões|40.00|Oferta prometida", "01/05/2026|Carla Dias|Ofertas|Missões|25.00|Oferta de missões")]
+        [InlineData("RelContasaReceber.aspx", "GV_DS_", "65.00")]
         public async Task Relatorio(string url, string dataSource, params string[] rows)
         {
             Assert.Equal(rows, Site.Rows(await site.Report(url), dataSource));

@@ -21,5 +21,8 @@ INSERT INTO lancamento VALUES
  (7, 'S', '2026-03-20', '2026-04-05', 700.00, 0, 'Aluguel de abril', 4, 1, 2, NULL, 2),
  (8, 'E', '2026-03-25', '2026-04-10', 40.00, 0, 'Oferta prometida', 2, 2, 1, 2, NULL),
  (9, 'E', '2025-12-07', '2025-12-07', 150.00, 1, 'Dízimo de dezembro', 1, 1, 1, 1, NULL),
- (10, 'E', '2026-04-05', '2026-04-05', 60.00, 1, 'Oferta de abril', 2, 2, 1, 2, NULL);
+ (10, 'E', '2026-04-05', '2026-04-05', 60.00, 1, 'Oferta de abril', 2, 2, 1, 2, NULL),
+ (11, 'S', '2026-03-28', '2026-04-20', 35.00, 0, 'Luz do salão de missões', 3, 2, 1, NULL, 1),
+ (12, 'S', '2026-03-28', '2026-04-15', 95.00, 0, 'Luz de abril', 3, 1, 1, NULL, 1),
+ (13, 'E', '2026-03-30', '2026-05-01', 25.00, 0, 'Oferta de missões', 2, 2, 1, 3, NULL);
 INSERT INTO transferencia VALUES (1, '2026-03-05', 100.00, 1, 2, 'Depósito');
