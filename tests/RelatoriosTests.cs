@@ -36,16 +36,28 @@ namespace PROJETO.Tests
         [InlineData("RelContasaPagar.aspx", "GV_DS_DadosCC", "Missões|35.00", "Sede|795.00")]
         [InlineData("RelContasaReceber.aspx", "GV_DS_DadosContaReceber", "10/04/2026|Bruno Lima|Ofertas|Missões|40.00|Oferta prometida", "01/05/2026|Carla Dias|Ofertas|Missões|25.00|Oferta de missões")]
         [InlineData("RelContasaReceber.aspx", "GV_DS_", "65.00")]
+        [InlineData("RelLancamentos.aspx?ParamAno=2026&ParamMes=3", "GV_DS_DadosCategoria", "Aluguel|S|700.00", "Dízimos|E|320.00", "Energia|S|220.00", "Ofertas|E|115.00")]
+        [InlineData("RelLancamentos.aspx?ParamAno=2026&ParamMes=3", "GV_DS_DadosCentroCusto", "Missões|115.00|35.00", "Sede|320.00|885.00")]
+        [InlineData("RelMovContaMensal.aspx?ParamAno=2026&ParamMes=3", "GV_DS_DadosLancamento", "Caixa|01/03/2026|E|Dízimos|200.00|Dízimo de março", "Caixa|01/03/2026|E|Ofertas|50.00|Oferta de março", "Caixa|10/03/2026|S|Energia|90.00|Luz de março", "Conta Corrente|15/03/2026|E|Dízimos|120.00|Dízimo de março")]
+        [InlineData("RelMovContaMensal.aspx?ParamAno=2026&ParamMes=3", "GV_DS_DadosSaldoAnterior", "Caixa|1370.00", "Conta Corrente|500.00")]
+        [InlineData("RelMovContaMensal.aspx?ParamAno=2026&ParamMes=3", "GV_DS_DadosMesSaldo", "Caixa|1430.00", "Conta Corrente|720.00")]
+        [InlineData("RelMovMensalCentroCusto.aspx?ParamAno=2026&ParamMes=3", "GV_DS_DadosAcumuladoMes", "670.00|170.00")]
+        [InlineData("RelMovMensalCentroCusto.aspx?ParamAno=2026&ParamMes=3", "GV_DS_DadosLancamentoCC", "Missões|50.00|0.00", "Sede|320.00|90.00")]
+        [InlineData("RelFechamentoCaixa.aspx?ParamAno=2026&ParamMes=3", "GV_DS_DadosFechamento", "Dízimos|E|320.00", "Energia|S|90.00", "Ofertas|E|50.00")]
+        [InlineData("RelFechamentoCaixa.aspx?ParamAno=2026&ParamMes=2", "GV_DS_DadosDizam", "Ana Souza|300.00")]
+        [InlineData("SubRelatorioFechamentoCaixa.aspx?ParamAno=2026&ParamMes=3", "GV_DS_DadosSub", "Despesas|0.00|90.00", "Receitas|370.00|0.00")]
+        [InlineData("RelContabil.aspx?ParamIgreja=Central&ParamAno=2025&ParamMes=12", "GV_DS_teste", "07/12/2025|E|Dízimos|Sede|Caixa|150.00|Dízimo de dezembro")]
         public async Task Relatorio(string url, string dataSource, params string[] rows)
         {
             Assert.Equal(rows, Site.Rows(await site.Report(url), dataSource));
         }
 
-        [Fact]
-        public async Task EntradaMembroSemanalMostraOsDadosDaIgrejaComoParametros()
+        [Theory]
+        [InlineData("EntradaMembroSemanal.aspx?Paramigreja=Igreja+Central&ParamCNPJ=12.345.678%2F0001-90&ParamJurisdicao=Regiao+Sul", "<dt>GV_PARAM_Paramigreja</dt><dd>Igreja Central</dd><dt>GV_PARAM_ParamCNPJ</dt><dd>12.345.678/0001-90</dd><dt>GV_PARAM_ParamJurisdicao</dt><dd>Regiao Sul</dd>")]
+        [InlineData("RelContabil.aspx?ParamIgreja=Igreja+Central&ParamAno=2026&ParamMes=3", "<dt>GV_PARAM_ParamIgreja</dt><dd>Igreja Central</dd><dt>GV_PARAM_ParamAno</dt><dd>2026</dd><dt>GV_PARAM_ParamMes</dt><dd>3</dd>")]
+        public async Task MostraOsParametros(string url, string parametros)
         {
-            string html = await site.Report("EntradaMembroSemanal.aspx?Paramigreja=Igreja+Central&ParamCNPJ=12.345.678%2F0001-90&ParamJurisdicao=Regiao+Sul");
-            Assert.Contains("<dt>GV_PARAM_Paramigreja</dt><dd>Igreja Central</dd><dt>GV_PARAM_ParamCNPJ</dt><dd>12.345.678/0001-90</dd><dt>GV_PARAM_ParamJurisdicao</dt><dd>Regiao Sul</dd>", html);
+            Assert.Contains(parametros, await site.Report(url));
         }
     }
 }
