@@ -47,6 +47,11 @@ namespace PROJETO.Tests
         [InlineData("RelFechamentoCaixa.aspx?ParamAno=2026&ParamMes=2", "GV_DS_DadosDizam", "Ana Souza|300.00")]
         [InlineData("SubRelatorioFechamentoCaixa.aspx?ParamAno=2026&ParamMes=3", "GV_DS_DadosSub", "Despesas|0.00|90.00", "Receitas|370.00|0.00")]
         [InlineData("RelContabil.aspx?ParamIgreja=Central&ParamAno=2025&ParamMes=12", "GV_DS_teste", "07/12/2025|E|Dízimos|Sede|Caixa|150.00|Dízimo de dezembro")]
+        [InlineData("RelCaixaDiario.aspx", "GV_DS_DADOS", "07/12/2025|E|150.00|Dízimo de dezembro|150.00|0.00", "10/02/2026|E|300.00|Dízimo de fevereiro|300.00|0.00", "20/02/2026|S|80.00|Luz de fevereiro|0.00|80.00", "01/03/2026|E|200.00|Dízimo de março|250.00|0.00", "01/03/2026|E|50.00|Oferta de março|250.00|0.00", "10/03/2026|S|90.00|Luz de março|0.00|90.00", "15/03/2026|E|120.00|Dízimo de março|120.00|0.00", "05/04/2026|E|60.00|Oferta de abril|60.00|0.00")]
+        [InlineData("RelMovConta.aspx", "GV_DS_AcumuladoMes", "2025|12|150.00|0.00", "2026|2|300.00|80.00", "2026|3|370.00|90.00", "2026|4|60.00|0.00")]
+        [InlineData("MovAnualCentroCusto.aspx", "GV_DS_DadosLancamentoCC", "2025|Sede|150.00|0.00", "2026|Missões|110.00|0.00", "2026|Sede|620.00|170.00")]
+        [InlineData("RelEscEstadual.aspx", "GV_DS_DadosAcumulado", "2025|150.00|0.00", "2026|730.00|170.00")]
+        [InlineData("RelEscEstadual.aspx", "GV_DS_DadosDizam", "2025|12|150.00", "2026|2|300.00", "2026|3|320.00")]
         public async Task Relatorio(string url, string dataSource, params string[] rows)
         {
             Assert.Equal(rows, Site.Rows(await site.Report(url), dataSource));
