@@ -1,3 +1,5 @@
+using System;
+using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 
@@ -8,13 +10,14 @@ namespace PROJETO.Tests
         [Fact]
         public async Task SemLoginVaiParaLoginEDepoisVoltaAoRelatorio()
         {
-            HttpClient client = Site.NewClient();
-            HttpResponseMessage response = await client.GetAsync("RelCategoria.aspx?ParamAno=2026");
-            string loginUrl = response.RequestMessage.RequestUri.PathAndQuery;
+            HttpClient anonimo = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new Uri("http://localhost:8080/") };
+            HttpResponseMessage response = await anonimo.GetAsync("RelCategoria.aspx?ParamAno=2026");
+            Assert.Equal(HttpStatusCode.Found, response.StatusCode);
+            string loginUrl = response.Headers.Location.OriginalString;
             Assert.StartsWith("/Login.aspx?ReturnUrl=", loginUrl);
             Assert.DoesNotContain("Energia", await response.Content.ReadAsStringAsync());
 
-            response = await Site.SignIn(client, loginUrl, "igreja2026");
+            response = await Site.SignIn(Site.NewClient(), loginUrl, "igreja2026");
             Assert.Equal("/RelCategoria.aspx?ParamAno=2026", response.RequestMessage.RequestUri.PathAndQuery);
             Assert.Contains("Energia", await response.Content.ReadAsStringAsync());
         }
