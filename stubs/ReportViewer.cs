@@ -87,8 +87,7 @@ namespace Telerik.ReportViewer.Html5.WebForms
 
         private object Valor(string expression)
         {
-            Match match = Regex.Match(expression, @"^=\s*Parameters\.(\w+)\.Value$");
-            return match.Success ? ReportSource.Parameters[match.Groups[1].Value] : expression;
+            return ReportSource.Parameters[Regex.Match(expression, @"^=\s*Parameters\.(\w+)\.Value$").Groups[1].Value];
         }
 
         private static string Texto(object value)
