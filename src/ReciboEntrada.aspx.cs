@@ -42,7 +42,7 @@ namespace PROJETO.Reports
             {
                 Utility.CheckAuthentication(this, true);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }

@@ -43,7 +43,7 @@ namespace PROJETO.Reports
             {
                 Utility.CheckAuthentication(this, true);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
