@@ -18,7 +18,7 @@ namespace PROJETO.Reports
         protected global::Telerik.ReportViewer.Html5.WebForms.ReportViewer TelerikReportViewer1;
         protected global::System.Web.UI.HtmlControls.HtmlForm form1;
 
-        protected new DefaultProfile Profile
+        protected DefaultProfile Profile
         {
             get
             {
@@ -26,7 +26,7 @@ namespace PROJETO.Reports
             }
         }
 
-        protected new global_asax ApplicationInstance
+        protected global_asax ApplicationInstance
         {
             get
             {
